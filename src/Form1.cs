@@ -209,8 +209,8 @@ namespace TweeeetBot
             {
                 // Settings value 1 means interval mode, 2 means hourly mode and 0 means neither.
                 // The Ctrl+D reset stores -1, which Form1_Load treats like 0.
-                Properties.Settings.Default.CheckboxAutoTweet = 1;
                 checkBoxEverHourAutoTweet.Checked = false;
+                Properties.Settings.Default.CheckboxAutoTweet = 1;
             }
             else
             {
@@ -224,8 +224,8 @@ namespace TweeeetBot
         {
             if (checkBoxEverHourAutoTweet.Checked)
             {
-                Properties.Settings.Default.CheckboxAutoTweet = 2;
                 checkBoxAutoTweet.Checked = false;
+                Properties.Settings.Default.CheckboxAutoTweet = 2;
             }
             else
             {
