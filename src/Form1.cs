@@ -199,7 +199,12 @@ namespace TweeeetBot
             {
                 TweetTextFileOpen();
             }
-            catch { }
+            catch
+            {
+                // An unreadable saved file is logged, as an auto mode restored above posts nothing
+                // without it.
+                textBoxLog.AppendText(DateTime.Now + "   ...Error " + Environment.NewLine + textBoxFilePass.Text + Environment.NewLine);
+            }
         }
 
         //自動投稿間隔チェック
@@ -268,7 +273,17 @@ namespace TweeeetBot
                 Application.DoEvents();
             }
 
-            var tokens = OAuth.GetTokens(session, pincode);
+            Tokens tokens;
+            try
+            {
+                tokens = OAuth.GetTokens(session, pincode);
+            }
+            catch
+            {
+                // A wrong or expired PIN is refused by the service, and the saved account stays.
+                MessageBox.Show("Twitterアカウントの登録に失敗しました。");
+                return;
+            }
             Properties.Settings.Default.A_Token = tokens.AccessToken;
             Properties.Settings.Default.A_TokenSecret = tokens.AccessTokenSecret;
             Properties.Settings.Default.Save();
@@ -420,8 +435,17 @@ namespace TweeeetBot
                 textBoxFilePass.Text = ofd.FileName;
             }
 
-            // This runs even when the dialog is cancelled, reloading the current path.
-            TweetTextFileOpen();
+            // This runs even when the dialog is cancelled, reloading the current path. A path that
+            // cannot be read is reported and not saved.
+            try
+            {
+                TweetTextFileOpen();
+            }
+            catch
+            {
+                MessageBox.Show("テキストファイルを読み込めませんでした。");
+                return;
+            }
 
             //設定レジストリに保存
             Properties.Settings.Default.FilePass = textBoxFilePass.Text;

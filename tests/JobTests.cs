@@ -111,6 +111,14 @@ namespace TweeeetBot.Tests
                 Assert.Equal("", Properties.Settings.Default.FilePass);
                 form.Dispose();
             }
+
+            // A path typed by hand that does not exist, and the file dialog cancelled.
+            using (Form1 form = Shown(Start()))
+            {
+                Find<TextBox>(form, "textBoxFilePass").Text = template + ".missing";
+                Assert.Equal(new[] { "テキストファイルを読み込めませんでした。" }, Answer(DialogResult.Cancel, Find<Button>(form, "buttonFileOpen").PerformClick));
+                Assert.Equal("", Properties.Settings.Default.FilePass);
+            }
         }
 
         [Fact]

@@ -43,7 +43,7 @@ namespace TweeeetBot.Tests
             return form;
         }
 
-        // Runs the action while a timer answers each message box and types into Form3.
+        // Runs the action while a timer answers each message box and other dialog, and types into Form3.
         public static List<string> Answer(DialogResult answer, Action action)
         {
             var texts = new List<string>();
@@ -62,6 +62,10 @@ namespace TweeeetBot.Tests
                         {
                             f3.textBoxPincode.Text = "not the passcode";
                             Find<Button>(f3, "buttonOK").PerformClick();
+                        }
+                        else if (f.Modal && f.DialogResult == DialogResult.None)
+                        {
+                            f.DialogResult = answer;
                         }
                     }
                 };
