@@ -483,7 +483,7 @@ namespace TweeeetBot
             try
             {
                 if (A_Token == "1") { MessageBox.Show("TwitterのLoginがされていません。"); return; }
-                var adminTokeb = Tokens.Create(API_Key, API_Secret, A_Token, A_TokenSecret);
+                var tokens = Tokens.Create(API_Key, API_Secret, A_Token, A_TokenSecret);
                 var text = textBoxTweet.Text;
                 // timer2 refreshes this label every 500 ms, always with digits, so the count can
                 // trail the last keystroke by up to that long.
@@ -502,7 +502,7 @@ namespace TweeeetBot
                 // The grey placeholder text counts as empty and is never posted.
                 if (text != "" && text != "いまどうしてる？")
                 {
-                    adminTokeb.Statuses.Update(status => text);
+                    tokens.Statuses.Update(status => text);
                     textBoxTweet.Text = "いまどうしてる？";
                     textBoxTweet.ForeColor = Color.Gray;
                     DateTime dt = DateTime.Now;
@@ -590,8 +590,8 @@ namespace TweeeetBot
 
             try
             {
-                var adminTokeb = Tokens.Create(API_Key, API_Secret, A_Token, A_TokenSecret);
-                adminTokeb.Statuses.Update(status => textlines[randum]);
+                var tokens = Tokens.Create(API_Key, API_Secret, A_Token, A_TokenSecret);
+                tokens.Statuses.Update(status => textlines[randum]);
                 textBoxLog.AppendText(dt + "   ...Success " + Environment.NewLine + textlines[randum] + Environment.NewLine);
 
                 return true;
