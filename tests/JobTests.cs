@@ -8,7 +8,7 @@ using static TweeeetBot.Tests.Ui;
 
 namespace TweeeetBot.Tests
 {
-    // One test a job of shared/JOBS.md, through the shown Form1 and the stub Twitter server.
+    // One test a job, through the shown Form1 and the stub Twitter server.
     public class JobTests
     {
         const string Account = "@tweeeetbot_user: ";
@@ -21,7 +21,7 @@ namespace TweeeetBot.Tests
         }
 
         [Fact]
-        public void J1_StartRestoresTheAccountAndTheTemplateFile()
+        public void StartRestoresTheAccountAndTheTemplateFile()
         {
             File.WriteAllLines(template, new[] { "one", "two" });
             using (Form1 form = Shown(Start(s => s.FilePass = template)))
@@ -48,7 +48,7 @@ namespace TweeeetBot.Tests
         }
 
         [Fact]
-        public void J2_Form2HandsThePinToForm1()
+        public void Form2HandsThePinToForm1()
         {
             using (var form1 = new Form1())
             using (var form2 = new Form2(form1))
@@ -61,7 +61,7 @@ namespace TweeeetBot.Tests
         }
 
         [Fact]
-        public void J3_TweetByHand()
+        public void TweetByHand()
         {
             using (Form1 form = Shown(Start()))
             {
@@ -96,7 +96,7 @@ namespace TweeeetBot.Tests
         }
 
         [Fact]
-        public void J4_TemplateFileIsReadByItsEncoding()
+        public void TemplateFileIsReadByItsEncoding()
         {
             string[] lines = { "こんにちは、世界です。", new string('あ', 141) };
             foreach (Encoding encoding in new[] { new UTF8Encoding(true), new UnicodeEncoding(false, true), Encoding.GetEncoding("shift_jis") })
@@ -122,7 +122,7 @@ namespace TweeeetBot.Tests
         }
 
         [Fact]
-        public void J5_IntervalAutoTweet()
+        public void IntervalAutoTweet()
         {
             string line = "interval " + Guid.NewGuid();
             File.WriteAllText(template, line + "<改行>second line");
@@ -142,7 +142,7 @@ namespace TweeeetBot.Tests
         }
 
         [Fact]
-        public void J6_HourlyAutoTweet()
+        public void HourlyAutoTweet()
         {
             string line = "hourly " + Guid.NewGuid();
             File.WriteAllText(template, line);
@@ -163,7 +163,7 @@ namespace TweeeetBot.Tests
         }
 
         [Fact]
-        public void J7_AutoStartKeepsTheLastCheckedMode()
+        public void AutoStartKeepsTheLastCheckedMode()
         {
             using (Form1 form = Shown(Start()))
             {
@@ -180,7 +180,7 @@ namespace TweeeetBot.Tests
         }
 
         [Fact]
-        public void J8_PasscodeCheckStaysInForce()
+        public void PasscodeCheckStaysInForce()
         {
             using (Form1 form = Shown(Start(signedIn: false)))
             {
@@ -205,7 +205,7 @@ namespace TweeeetBot.Tests
         }
 
         [Fact]
-        public void J9_TrayKeepsTheWindow()
+        public void TrayKeepsTheWindow()
         {
             using (Form1 form = Shown(Start()))
             {
@@ -223,7 +223,7 @@ namespace TweeeetBot.Tests
         }
 
         [Fact]
-        public void J10_TabChoiceIsSaved()
+        public void TabChoiceIsSaved()
         {
             using (Form1 form = Shown(Start()))
             {
