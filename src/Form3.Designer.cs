@@ -46,7 +46,7 @@ namespace TweeeetBot
             this.buttonOK.UseVisualStyleBackColor = true;
             this.buttonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             // 
-            // Form2
+            // Form3
             // 
             this.AcceptButton = this.buttonOK;
             this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 15F);
